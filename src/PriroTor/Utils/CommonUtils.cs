@@ -1,0 +1,148 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace PriroTor.Utils {
+	/// <summary>
+	/// Static helpers for building and checking new names; the private constructor keeps the class
+	/// from being instantiated.
+	/// </summary>
+	public class CommonUtils {
+
+		private CommonUtils() {
+
+		}
+
+
+
+		public static string SqlReplace(string strSql) {
+			if (string.IsNullOrEmpty(strSql)) {
+				return "";
+			}
+
+			// Single quotes are doubled and every other listed character is wrapped in brackets so
+			// it matches literally, e.g. "50%" becomes "50[%]".
+			strSql = Regex.Replace(strSql, @"[\[\+\\\|\(\)\^\*\""\]'%~#-&]", p => {
+				if (p.Value == "'") {
+					return "''";
+				}
+				else {
+					return "[" + p.Value + "]";
+				}
+			});
+
+			return strSql;
+		}
+
+
+
+		public static bool IsDirectory(string filepath) {
+			FileInfo fI = new FileInfo(filepath);
+			if ((fI.Attributes & FileAttributes.Directory) != 0) {
+				return true;
+			}
+			else {
+				return false;
+			}
+		}
+
+
+
+		/// <summary>
+		/// Blank input gives "" and any other value gets exactly one leading dot, e.g. "txt" and
+		/// ".txt" both give ".txt".
+		/// </summary>
+		public static string GetExtension(string text) {
+			string extension = text.Trim();
+			if (string.IsNullOrEmpty(extension)) {
+				return "";
+			}
+			else {
+				if (!extension.StartsWith(".")) {
+					return "." + extension;
+				}
+				else {
+					return extension;
+				}
+			}
+		}
+
+		public static string ReverseString(string text) {
+			char[] chars = text.ToCharArray();
+			StringBuilder sb = new StringBuilder();
+			for (int i = chars.Length - 1; i > -1; i--) {
+				sb.Append(chars[i]);
+			}
+			return sb.ToString();
+		}
+
+
+
+		/// <summary>
+		/// Pads on the left with addition until the digit count reaches bits: 7 with bits 3 and "0"
+		/// gives "007". When the number is already longer, nothing is added.
+		/// </summary>
+		public static string FormatIndex(int index,int? bits,string addition) {
+			string h = index.ToString();
+			if (bits.HasValue) {
+				int i = 1;
+				while (i <= bits.Value - index.ToString().Length) {
+					h = addition + h;
+					i++;
+				}
+			}
+			return h;
+		}
+
+
+		public static bool IsValidPath(string path) {
+			StringBuilder sb = new StringBuilder(path);
+			foreach (char ch in Path.GetInvalidPathChars()) {
+				sb.Replace(ch.ToString(), string.Empty);
+			}
+			// The lengths differ if an invalid character was removed or the trimmed text lost
+			// surrounding whitespace, so both cases count as invalid.
+			if (path.Length == sb.ToString().Trim().Length) {
+				return true;
+			}
+			else {
+				return false;
+			}
+
+		}
+
+		public static bool IsValidFileName(string fileName) {
+			StringBuilder sb = new StringBuilder(fileName);
+			foreach (char ch in Path.GetInvalidFileNameChars()) {
+				sb.Replace(ch.ToString(), string.Empty);
+			}
+			if( fileName.Length == sb.ToString().Trim().Length) {
+				return true;
+			}
+			else {
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Returns null for blank text and for text int.TryParse rejects, including values beyond
+		/// the int range.
+		/// </summary>
+		public static int? GetIntFromTextBox(TextBox textBox) {
+			string text = textBox.Text.Trim();
+			if (string.IsNullOrEmpty(text)) {
+				return null;
+			}
+			int result = 0;
+			bool b = int.TryParse(text, out result);
+			if (b) {
+				return int.Parse(text);
+			}
+			else {
+				return null;
+			}
+		}
+	}
+}

@@ -1,0 +1,349 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Spirit.Forms
+{
+	/// <summary>
+	/// Screen that sorts the files of one folder tree into square, landscape, portrait and
+	/// non-image subfolders beside each file.
+	/// </summary>
+	public class FrmImgGroup : Form
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FrmImgGroup()
+		{
+			this.InitializeComponent();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnStart_Click(object sender, EventArgs e)
+		{
+			if (!Directory.Exists(this.txtPath.Text.Trim()))
+			{
+				MessageBox.Show("文件夹位置不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			this._thread = new Thread(new ThreadStart(this.workSerice));
+			this._thread.Start();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void workSerice()
+		{
+			try
+			{
+				IEnumerator enumerator = this.Controls.GetEnumerator();
+				checked
+				{
+					try
+					{
+						while (enumerator.MoveNext())
+						{
+							Control control = (Control)enumerator.Current;
+							control.Enabled = false;
+						}
+					}
+					finally
+					{
+						IDisposable disposable;
+						if ((disposable = (enumerator as IDisposable)) != null)
+						{
+							disposable.Dispose();
+						}
+					}
+					this.progressBar1.Enabled = true;
+					string text = this.txtPath.Text.Trim();
+					// The root and every subfolder at any depth are listed once before any file
+					// moves. Kind folders created during the run are therefore not visited.
+					string[] directories = Directory.GetDirectories(text, "*.*", SearchOption.AllDirectories);
+					List<string> list = new List<string>();
+					list.Add(text);
+					list.AddRange(directories);
+					this.progressBar1.Value = 0;
+					this.progressBar1.Minimum = 0;
+					this.progressBar1.Maximum = list.Count;
+					IEnumerator enumerator2 = list.GetEnumerator();
+					try
+					{
+						while (enumerator2.MoveNext())
+						{
+							string text2 = (string)enumerator2.Current;
+							this.progressBar1.Value++;
+							string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text2);
+							// Folders already named as one of the four kinds are skipped, so a
+							// rerun does not sort their contents again. The name is compared
+							// without its extension, so "横.old" is skipped too.
+							bool flag = fileNameWithoutExtension != "横" && fileNameWithoutExtension != "竖" && fileNameWithoutExtension != "正" && fileNameWithoutExtension != "非";
+							if (flag)
+							{
+								string[] files = Directory.GetFiles(text2, "*.*", SearchOption.TopDirectoryOnly);
+								foreach (string text3 in files)
+								{
+									try
+									{
+										string ext;
+										// The image is disposed before the move, because
+										// Image.FromFile keeps the file locked until then.
+										using (Image image = Image.FromFile(text3))
+										{
+											// Equal sides give square; otherwise wider gives
+											// landscape and taller gives portrait. For example,
+											// 1080x1080 is square and 1920x1080 is landscape.
+											bool flag2 = image.Width == image.Height;
+											if (flag2)
+											{
+												ext = "正";
+											}
+											else
+											{
+												bool flag3 = image.Width >= image.Height;
+												if (flag3)
+												{
+													ext = "横";
+												}
+												else
+												{
+													ext = "竖";
+												}
+											}
+										}
+										this.saveFile(text3, ext);
+									}
+									catch
+									{
+										// This handles files Image.FromFile cannot load, and also
+										// images whose first move threw. If this move throws as
+										// well, the exception leaves the loop and ends the run.
+										this.saveFile(text3, "非");
+									}
+								}
+							}
+						}
+					}
+					finally
+					{
+						IDisposable disposable2;
+						if ((disposable2 = (enumerator2 as IDisposable)) != null)
+						{
+							disposable2.Dispose();
+						}
+					}
+					MessageBox.Show("操作完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				IEnumerator enumerator3 = this.Controls.GetEnumerator();
+				try
+				{
+					while (enumerator3.MoveNext())
+					{
+						Control control2 = (Control)enumerator3.Current;
+						control2.Enabled = true;
+					}
+				}
+				finally
+				{
+					IDisposable disposable3;
+					if ((disposable3 = (enumerator3 as IDisposable)) != null)
+					{
+						disposable3.Dispose();
+					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Moves the file into the kind folder next to it, e.g. "D:\P\a.jpg" to "D:\P\横\a.jpg". A
+		/// same-named file already there is deleted first, because File.Move does not overwrite.
+		/// </summary>
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void saveFile(string fileName, string kindName)
+		{
+			string text = Path.Combine(Path.GetDirectoryName(fileName), kindName);
+			if (!Directory.Exists(text))
+			{
+				Directory.CreateDirectory(text);
+			}
+			string text2 = Path.Combine(text, Path.GetFileName(fileName));
+			if (File.Exists(text2))
+			{
+				File.Delete(text2);
+			}
+			File.Move(fileName, text2);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btnPath_Click(object sender, EventArgs e)
+		{
+			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+			if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+			{
+				return;
+			}
+			this.txtPath.Text = folderBrowserDialog.SelectedPath;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmImgGroup_Load(object sender, EventArgs e)
+		{
+			base.FormClosing += new FormClosingEventHandler(this.FrmImgGroup_FormClosing);
+			// This process-wide setting lets workSerice read and change controls from its own
+			// thread without the framework's cross-thread check throwing.
+			Control.CheckForIllegalCrossThreadCalls = false;
+			base.AllowDrop = true;
+			base.DragEnter += new DragEventHandler(this.FrmImgGroup_DragEnter);
+			base.DragDrop += new DragEventHandler(this.FrmImgGroup_DragDrop);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmImgGroup_DragDrop(object sender, DragEventArgs e)
+		{
+			try
+			{
+				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < array.Length; i++)
+				{
+					string text = array[i];
+					FileInfo fileInfo = new FileInfo(text);
+					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
+					{
+						// When several folders are dropped, the last one in the list is kept.
+						this.txtPath.Text = text;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				this.Cursor = Cursors.Default;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmImgGroup_DragEnter(object sender, DragEventArgs e)
+		{
+			if (e.Data.GetDataPresent(DataFormats.FileDrop))
+			{
+				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < array.Length; i++)
+				{
+					string text = array[i];
+					FileInfo fileInfo = new FileInfo(text);
+					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
+					{
+						e.Effect = DragDropEffects.Copy;
+						return;
+					}
+				}
+				return;
+			}
+			e.Effect = DragDropEffects.None;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmImgGroup_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (this._thread != null && this._thread.IsAlive)
+			{
+				this._thread.Abort();
+			}
+		}
+
+		[DebuggerNonUserCode]
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			try
+			{
+				if (disposing && this.components != null)
+				{
+					this.components.Dispose();
+				}
+			}
+			finally
+			{
+				base.Dispose(disposing);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void InitializeComponent()
+		{
+			this.label1 = new Label();
+			this.txtPath = new TextBox();
+			this.btnPath = new Button();
+			this.progressBar1 = new ProgressBar();
+			this.btnStart = new Button();
+			base.SuspendLayout();
+			this.label1.AutoSize = true;
+			this.label1.Location = new Point(35, 48);
+			this.label1.Name = "label1";
+			this.label1.Size = new Size(65, 12);
+			this.label1.TabIndex = 0;
+			this.label1.Text = "文件夹位置";
+			this.txtPath.Location = new Point(106, 45);
+			this.txtPath.Name = "txtPath";
+			this.txtPath.Size = new Size(397, 21);
+			this.txtPath.TabIndex = 1;
+			this.btnPath.Location = new Point(509, 43);
+			this.btnPath.Name = "btnPath";
+			this.btnPath.Size = new Size(75, 23);
+			this.btnPath.TabIndex = 2;
+			this.btnPath.Text = "选择...";
+			this.btnPath.UseVisualStyleBackColor = true;
+			this.btnPath.Click += new EventHandler(this.btnPath_Click);
+			this.progressBar1.Location = new Point(106, 115);
+			this.progressBar1.Name = "progressBar1";
+			this.progressBar1.Size = new Size(397, 23);
+			this.progressBar1.TabIndex = 3;
+			this.btnStart.Location = new Point(509, 115);
+			this.btnStart.Name = "btnStart";
+			this.btnStart.Size = new Size(75, 23);
+			this.btnStart.TabIndex = 4;
+			this.btnStart.Text = "开始";
+			this.btnStart.UseVisualStyleBackColor = true;
+			this.btnStart.Click += new EventHandler(this.btnStart_Click);
+			base.AutoScaleDimensions = new SizeF(6f, 12f);
+			base.AutoScaleMode = AutoScaleMode.Font;
+			base.ClientSize = new Size(629, 177);
+			base.Controls.Add(this.btnStart);
+			base.Controls.Add(this.progressBar1);
+			base.Controls.Add(this.btnPath);
+			base.Controls.Add(this.txtPath);
+			base.Controls.Add(this.label1);
+			base.FormBorderStyle = FormBorderStyle.FixedSingle;
+			base.MaximizeBox = false;
+			base.MinimizeBox = false;
+			base.Name = "FrmImgGroup";
+			base.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "图片横竖屏分组";
+			base.Load += new EventHandler(this.FrmImgGroup_Load);
+			base.ResumeLayout(false);
+			base.PerformLayout();
+		}
+
+		private Thread _thread;
+		private IContainer components;
+		private Label label1;
+		private TextBox txtPath;
+		private Button btnPath;
+		private ProgressBar progressBar1;
+		private Button btnStart;
+	}
+}
