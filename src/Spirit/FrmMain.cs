@@ -52,7 +52,9 @@ namespace Spirit
                     }
                     list.Add(trimmed);
                 }
-                addToListView(list.ToArray());
+                // Added once the form has loaded: Mono's ListView fetches the virtual items as
+                // soon as VirtualMode is switched on in initListView, before its handler exists.
+                this.Load += delegate { addToListView(list.ToArray()); };
             }
         }
 

@@ -225,7 +225,7 @@ namespace Spirit.Forms
 					MessageBox.Show("请输入文件名的自定义字符", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}
-				else if( !PriroTor.Utils.CommonUtils.IsValidFileName(_randomInfo.Defined) )
+				else if( !CommonUtils.IsValidFileName(_randomInfo.Defined) )
 				{
 					MessageBox.Show("无效的自定义字符，请删除特殊字符。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;

@@ -1,0 +1,10 @@
+namespace PriroTor.Model
+{
+    public enum ExtensionCaseStyle
+    {
+        Uppercase,
+        Lowercase,
+        TitleCase,
+        None
+    }
+}

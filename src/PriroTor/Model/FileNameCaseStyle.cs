@@ -1,0 +1,10 @@
+namespace PriroTor.Model
+{
+    public enum FileNameCaseStyle
+    {
+        Uppercase,
+        Lowercase,
+        TitleCase,
+        None
+    }
+}

@@ -1,0 +1,11 @@
+namespace PriroTor.Model
+{
+    public enum NumStyle
+    {
+        NewNameAndNum,
+        NumAndNewName,
+        NumAndOldName,
+        OldNameAndNum,
+        Custom
+    }
+}

@@ -1,0 +1,12 @@
+namespace PriroTor.Model
+{
+    public enum RandomStyle
+    {
+        Random,
+        NewNameAndRandom,
+        RandomAndNewName,
+        OldNameAndRandom,
+        RandomAndOldName,
+        Pattern
+    }
+}

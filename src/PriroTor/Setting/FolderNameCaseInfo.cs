@@ -1,0 +1,9 @@
+using System;
+
+namespace PriroTor.Setting
+{
+    [Serializable()]
+    public class FolderNameCaseInfo
+    {
+    }
+}

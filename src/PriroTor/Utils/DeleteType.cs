@@ -1,0 +1,12 @@
+namespace PriroTor.Utils
+{
+    public enum DeleteType
+    {
+        Space,
+        Number,
+        Chinese,
+        UpperCaseLetters,
+        LowerCaseLetters,
+        AllLetters
+    }
+}

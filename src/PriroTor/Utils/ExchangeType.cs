@@ -1,0 +1,12 @@
+namespace PriroTor.Utils
+{
+    public enum ExchangeType
+    {
+        ChineseAndNum,
+        NumAndChinese,
+        ChineseAndLetter,
+        LetterAndChinese,
+        NumAndLeter,
+        LeterAndNum
+    }
+}

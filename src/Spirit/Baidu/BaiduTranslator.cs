@@ -1,0 +1,6 @@
+namespace Spirit.Baidu
+{
+    public class BaiduTranslator
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Data;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using PriroTor.Setting;
+
+namespace Spirit.Forms
+{
+    public class FrmAutoName : Form
+    {
+        public FrmAutoName()
+        {
+        }
+
+    }
+}
