@@ -127,6 +127,30 @@ namespace PriroTor.Utils {
 		}
 
 		/// <summary>
+		/// Shows a dialog's warning with the title "提示" and gives the field the focus.
+		/// </summary>
+		public static void ShowWarning(Control control, string message) {
+			MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			control.Focus();
+		}
+
+		/// <summary>
+		/// Reads a whole number of at least min. Blank gives null and is refused only when
+		/// required; a refused value is reported and false returned.
+		/// </summary>
+		public static bool TryGetInt(TextBox textBox, int min, bool required, string name, out int? value) {
+			value = GetIntFromTextBox(textBox);
+			if (textBox.Text.Trim() == "" && !required) {
+				return true;
+			}
+			if (value == null || value.Value < min) {
+				ShowWarning(textBox, name + "必须是不小于 " + min + " 的整数。");
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
 		/// Returns null for blank text and for text int.TryParse rejects, including values beyond
 		/// the int range.
 		/// </summary>
