@@ -552,6 +552,7 @@ namespace Spirit
             this.文件按文件夹名称重命名ToolStripMenuItem.Name = "文件按文件夹名称重命名ToolStripMenuItem";
             this.文件按文件夹名称重命名ToolStripMenuItem.Size = new System.Drawing.Size(232, 22);
             this.文件按文件夹名称重命名ToolStripMenuItem.Text = "文件按文件夹名称重命名(&S)...";
+            this.文件按文件夹名称重命名ToolStripMenuItem.Click += new System.EventHandler(this.mTool_FolderNameToFileName_Click);
             // 
             // mTool_ToTraditional
             // 

@@ -1,15 +1,21 @@
-using System.Data;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using PriroTor.Setting;
+using System.IO;
 
 namespace Spirit.Forms
 {
-    public class FrmBatchFiles : Form
+    /// <summary>
+    /// FrmBatchFolders' window, creating an empty file for each name instead of a folder.
+    /// </summary>
+    public class FrmBatchFiles : FrmBatchFolders
     {
         public FrmBatchFiles()
         {
+            this.Name = "FrmBatchFiles";
+            this.Text = "批量新建文件";
         }
 
+        protected override void Create(string path)
+        {
+            File.Create(path).Close();
+        }
     }
 }
