@@ -75,6 +75,7 @@ namespace Spirit
             this.mEdit_BatchFileDate = new System.Windows.Forms.ToolStripMenuItem();
             this.mEdit_FirstUpper = new System.Windows.Forms.ToolStripMenuItem();
             this.mEdit_FirstLower = new System.Windows.Forms.ToolStripMenuItem();
+            this.mEdit_GetMd5 = new System.Windows.Forms.ToolStripMenuItem();
             this.mTool = new System.Windows.Forms.ToolStripMenuItem();
             this.mTool_Foldler = new System.Windows.Forms.ToolStripMenuItem();
             this.mTool_Backup = new System.Windows.Forms.ToolStripMenuItem();
@@ -93,6 +94,7 @@ namespace Spirit
             this.mTool_AutoName = new System.Windows.Forms.ToolStripMenuItem();
             this.mTool_FileNameToFolderName = new System.Windows.Forms.ToolStripMenuItem();
             this.mTool_FolderNameToFileName = new System.Windows.Forms.ToolStripMenuItem();
+            this.mTool_MD5File = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.btnOpenFiles = new System.Windows.Forms.ToolStripButton();
             this.btnOpenDirectory = new System.Windows.Forms.ToolStripButton();
@@ -374,7 +376,8 @@ namespace Spirit
             this.mEdit_Exchange,
             this.mEdit_BatchFileDate,
             this.mEdit_FirstUpper,
-            this.mEdit_FirstLower});
+            this.mEdit_FirstLower,
+            this.mEdit_GetMd5});
             this.mEdit.Name = "mEdit";
             this.mEdit.Size = new System.Drawing.Size(59, 21);
             this.mEdit.Text = "编辑(&E)";
@@ -485,6 +488,13 @@ namespace Spirit
             this.mEdit_FirstLower.Text = "文件名首字符小写";
             this.mEdit_FirstLower.Click += new System.EventHandler(this.mEdit_FirstLower_Click);
             // 
+            // mEdit_GetMd5
+            // 
+            this.mEdit_GetMd5.Name = "mEdit_GetMd5";
+            this.mEdit_GetMd5.Size = new System.Drawing.Size(244, 22);
+            this.mEdit_GetMd5.Text = "获取文件MD5(&M)...";
+            this.mEdit_GetMd5.Click += new System.EventHandler(this.mEdit_GetMd5_Click);
+            // 
             // mTool
             // 
             this.mTool.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -504,7 +514,8 @@ namespace Spirit
             this.mTool_FoldersAddFile,
             this.mTool_AutoName,
             this.mTool_FileNameToFolderName,
-            this.mTool_FolderNameToFileName});
+            this.mTool_FolderNameToFileName,
+            this.mTool_MD5File});
             this.mTool.Name = "mTool";
             this.mTool.Size = new System.Drawing.Size(59, 21);
             this.mTool.Text = "工具(&T)";
@@ -636,6 +647,13 @@ namespace Spirit
             this.mTool_FolderNameToFileName.Size = new System.Drawing.Size(232, 22);
             this.mTool_FolderNameToFileName.Text = "文件夹名 > 文件名";
             this.mTool_FolderNameToFileName.Click += new System.EventHandler(this.mTool_FolderNameToFileName_Click);
+            // 
+            // mTool_MD5File
+            // 
+            this.mTool_MD5File.Name = "mTool_MD5File";
+            this.mTool_MD5File.Size = new System.Drawing.Size(232, 22);
+            this.mTool_MD5File.Text = "文件MD5...";
+            this.mTool_MD5File.Click += new System.EventHandler(this.mTool_MD5File_Click);
             // 
             // toolStrip
             // 
@@ -1129,6 +1147,8 @@ namespace Spirit
         private System.Windows.Forms.ToolStripMenuItem mTool_Backup;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
         private System.Windows.Forms.ToolStripMenuItem mEdit_Del;
+        private System.Windows.Forms.ToolStripMenuItem mEdit_GetMd5;
+        private System.Windows.Forms.ToolStripMenuItem mTool_MD5File;
         private System.Windows.Forms.ToolStripButton btnSearch;
         private System.Windows.Forms.ToolStripButton btnDonate;
     }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -123,6 +124,16 @@ namespace PriroTor.Utils {
 			}
 			else {
 				return false;
+			}
+		}
+
+		/// <summary>
+		/// The file's MD5 as 32 lower-case hex digits.
+		/// </summary>
+		public static string GetFileMd5(string path) {
+			using (MD5 md5 = MD5.Create())
+			using (FileStream stream = File.OpenRead(path)) {
+				return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "").ToLower();
 			}
 		}
 
