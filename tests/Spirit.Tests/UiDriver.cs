@@ -226,7 +226,15 @@ namespace Spirit.Tests
         public static void RunWithFiles(Action<UiDriver, string> scenario, params string[] names)
         {
             string dir = MakeFiles(names);
-            Run(d => scenario(d, dir), ListFile(names.Select(n => Path.Combine(dir, n)).ToArray()));
+            string list = ListFile(names.Select(n => Path.Combine(dir, n)).ToArray());
+            try
+            {
+                Run(d => scenario(d, dir), list);
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Application.StartupPath, list));
+            }
         }
 
         /// <summary>Removes saved settings so each dialog starts from its defaults.</summary>

@@ -128,12 +128,17 @@ namespace PriroTor.Utils {
 		}
 
 		/// <summary>
-		/// The file's MD5 as 32 lower-case hex digits.
+		/// The MD5 of the stream's bytes as 32 lower-case hex digits.
 		/// </summary>
-		public static string GetFileMd5(string path) {
-			using (MD5 md5 = MD5.Create())
-			using (FileStream stream = File.OpenRead(path)) {
+		public static string GetMd5(Stream stream) {
+			using (MD5 md5 = MD5.Create()) {
 				return BitConverter.ToString(md5.ComputeHash(stream)).Replace("-", "").ToLower();
+			}
+		}
+
+		public static string GetFileMd5(string path) {
+			using (FileStream stream = File.OpenRead(path)) {
+				return GetMd5(stream);
 			}
 		}
 
