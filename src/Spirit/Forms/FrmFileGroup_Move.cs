@@ -1,15 +1,15 @@
-using System.Data;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using PriroTor.Setting;
 
 namespace Spirit.Forms
 {
+    /// <summary>
+    /// Window behind the hidden Tool menu item "文件分组 [移动]"; it has no content.
+    /// </summary>
     public class FrmFileGroup_Move : Form
     {
         public FrmFileGroup_Move()
         {
+            this.Text = "文件分组 [移动]";
         }
-
     }
 }
