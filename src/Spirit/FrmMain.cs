@@ -584,6 +584,7 @@ namespace Spirit
             // a clean row state.
             newTable.AcceptChanges();
             this.dataTable = newTable;
+            FrmSearch.UpdateDataTable(dataTable);
             this.lvFiles.VirtualListSize = dataTable.Rows.Count;
             this.lvFiles.Invalidate();
         }
@@ -1146,6 +1147,7 @@ namespace Spirit
                     dataTable.Rows.Remove(row);
                 }
                 dataTable = newTable;
+                FrmSearch.UpdateDataTable(dataTable);
                 this.lvFiles.Invalidate();
             }
             catch (Exception ex)
@@ -1558,6 +1560,7 @@ namespace Spirit
                 }
             }
             dataTable = newTable;
+            FrmSearch.UpdateDataTable(dataTable);
             this.lvFiles.VirtualListSize = dataTable.Rows.Count;
             this.lvFiles.Invalidate();
             this.labelMsg.Text = dataTable.Rows.Count + " 个对象";
@@ -1749,6 +1752,7 @@ namespace Spirit
             this.dataTable.Rows.Clear();
             this.lvFiles.VirtualListSize = dataTable.Rows.Count;
             this.lvFiles.Invalidate();
+            this.labelMsg.Text = dataTable.Rows.Count + " 个对象";
         }
 
         private void mTool_FolderNameToFileName_Click(object sender, EventArgs e)
@@ -1758,6 +1762,7 @@ namespace Spirit
             this.dataTable.Rows.Clear();
             this.lvFiles.VirtualListSize = dataTable.Rows.Count;
             this.lvFiles.Invalidate();
+            this.labelMsg.Text = dataTable.Rows.Count + " 个对象";
         }
 
         private void mEdit_FirstUpper_Click(object sender, EventArgs e)

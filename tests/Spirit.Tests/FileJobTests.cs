@@ -98,6 +98,7 @@ namespace Spirit.Tests
                 Assert.True(File.Exists(Path.Combine(dir, "z", "z.txt")));
                 Assert.True(File.Exists(Path.Combine(dir, "f3", "w.txt")));
                 Assert.Empty(d.Names());
+                Assert.Equal("0 个对象", d.Field<ToolStripStatusLabel>("labelMsg").Text);
             }, Path.Combine("f1", "x.txt"), Path.Combine("f1", "y.txt"), Path.Combine("f2", "z.txt"), Path.Combine("f3", "w.txt"));
         }
 
@@ -113,6 +114,7 @@ namespace Spirit.Tests
                 string folder = Path.Combine(dir, "Fold");
                 Assert.Equal(new[] { "Fold(2).jpg", "Fold(3).txt", "Fold.txt" },
                     Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToArray());
+                Assert.Equal("0 个对象", d.Field<ToolStripStatusLabel>("labelMsg").Text);
             }, Path.Combine("Fold", "a.txt"), Path.Combine("Fold", "b.jpg"), Path.Combine("Fold", "c.txt"));
         }
 

@@ -138,12 +138,30 @@ namespace Spirit.Tests
             {
                 d.Answer<FrmExchange>(f =>
                 {
-                    UiDriver.Get<RadioButton>(f, "rbtnNumAndChinese").Checked = true;
+                    UiDriver.Get<RadioButton>(f, "rbtnNumAndLeter").Checked = true;
                     UiDriver.ClickLater(f, "btnOK");
                 });
                 d.Click("mEdit_Exchange");
-                Assert.Equal(new[] { "ab.txt", "c.txt" }, d.Preview());
-            }, "a1b2.txt", "c3.txt");
+                Assert.Equal(new[] { "第3集12abc.mp4", "12abc.mp4" }, d.Preview());
+            }, "第3集abc12.mp4", "12abc.mp4");
+        }
+
+        [Fact]
+        public void OpenSearchWindowAddsToTheSortedList()
+        {
+            string found = UiDriver.MakeFiles("report.doc");
+            UiDriver.RunWithFiles((d, dir) =>
+            {
+                d.Click("btnSearch");
+                FrmSearch search = Application.OpenForms.OfType<FrmSearch>().Single();
+                typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(d.List, new object[] { new ColumnClickEventArgs(0) });
+                UiDriver.Get<TextBox>(search, "txtFolder").Text = found;
+                UiDriver.Get<TextBox>(search, "txtKeyword").Text = "report";
+                UiDriver.Get<Button>(search, "btnSearch").PerformClick();
+                Assert.Equal(3, d.Names().Length);
+                Assert.Equal("3 个对象", d.Field<ToolStripStatusLabel>("labelMsg").Text);
+            }, "a.txt", "b.txt");
         }
 
         [Fact]

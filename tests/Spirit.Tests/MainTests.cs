@@ -66,12 +66,17 @@ namespace Spirit.Tests
                     }
                     UiDriver.Get<CheckBox>(f, "chbNumber").Checked = true;
                     f.rRandom.Checked = true;
+                    f.txtPattern.Text = "<#>[<%>]";
                     UiDriver.ClickLater(f, "btnOK");
                 });
                 d.Click("btnRandom");
                 string[] preview = d.Preview();
                 Assert.All(preview, p => Assert.Matches("^[0-9]{2,4}\\.txt$", p));
                 Assert.Equal(preview.Length, preview.Distinct().Count());
+                string pattern = null;
+                d.Answer<FrmRandom>(f => { pattern = f.txtPattern.Text; UiDriver.ClickLater(f, "btnCancel"); });
+                d.Click("btnRandom");
+                Assert.Equal("<#>[<%>]", pattern);
             }, "a.TXT", "b.txt", "c.txt", "d.txt");
         }
 

@@ -160,10 +160,11 @@ namespace Spirit.Tests
                 refuse<FrmReplace>(d, "btnReplace", f => { Set(f, "txtFind", "("); Check(f, "chbRegex"); });
                 refuse<FrmInsert>(d, "btnInsert", f => { Set(f, "txtIndexFront", "-1"); Set(f, "txtContentFront", "X"); });
                 refuse<FrmDelete>(d, "btnDelete", f => { Set(f, "txtIndexFront", "0"); Set(f, "txtCountFront", "0"); });
-                refuse<FrmNum>(d, "btnNum", f => Set(f, "txtStart", ""));
+                refuse<FrmNum>(d, "btnNum", f => Set(f, "txtStart", "abc"));
                 refuse<FrmFixs>(d, "btnFixs", f => Set(f, "txtPrefix", ""));
                 refuse<FrmDel>(d, "mEdit_Del", f => Set(f, "txtStr", ""));
                 Assert.Equal(6, d.Messages.Count);
+                Assert.Equal("起始编号必须是整数。", d.Messages[3]);
                 Assert.Equal(new[] { "a_b.txt", "cd.txt" }, d.Preview());
             }, "a_b.txt", "cd.txt");
         }

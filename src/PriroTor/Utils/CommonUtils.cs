@@ -160,7 +160,7 @@ namespace PriroTor.Utils {
 				return true;
 			}
 			if (value == null || value.Value < min) {
-				ShowWarning(textBox, name + "必须是不小于 " + min + " 的整数。");
+				ShowWarning(textBox, name + (min == int.MinValue ? "必须是整数。" : "必须是不小于 " + min + " 的整数。"));
 				return false;
 			}
 			return true;

@@ -7,34 +7,34 @@ namespace PriroTor.Utils {
 	public class Exchange {
 
 		/// <summary>
-		/// Strips pattern matches from the name part of NewFileName and keeps the extension. Any
-		/// type not listed leaves the pattern empty, which removes nothing.
+		/// Puts the name part of NewFileName in the chosen order and keeps the extension: wherever a
+		/// run of the second kind stands directly before a run of the first kind, the two are swapped.
 		/// </summary>
 		public static void Change(DataTable dataTable,ExchangeType type) {
 			string pattern = "";
 			switch (type) {
 
 				case ExchangeType.ChineseAndNum:
-					pattern = " ";
+					pattern = @"([0-9]+)([\u4e00-\u9fa5]+)";
 					break;
 				case ExchangeType.NumAndChinese:
-					pattern = "[0-9]";//拿数字匹配
+					pattern = @"([\u4e00-\u9fa5]+)([0-9]+)";
 					break;
 
 				case ExchangeType.ChineseAndLetter:
-					pattern = "[一-龥]";
+					pattern = @"([a-zA-Z]+)([\u4e00-\u9fa5]+)";
 					break;
 
 				case ExchangeType.LetterAndChinese:
-					pattern = "[一-龥]";
+					pattern = @"([\u4e00-\u9fa5]+)([a-zA-Z]+)";
 					break;
 
 				case ExchangeType.NumAndLeter:
-					pattern = "[一-龥]";
+					pattern = @"([a-zA-Z]+)([0-9]+)";
 					break;
 
 				case ExchangeType.LeterAndNum:
-					pattern = "[一-龥]";
+					pattern = @"([0-9]+)([a-zA-Z]+)";
 					break;
 			}
 
@@ -43,7 +43,7 @@ namespace PriroTor.Utils {
 				string fileName = (string)row["NewFileName"];
 				string title = Path.GetFileNameWithoutExtension(fileName);
 				string extension = Path.GetExtension(fileName);
-				title = Regex.Replace(title, pattern, "");
+				title = Regex.Replace(title, pattern, "$2$1");
 				row["NewFileName"] = title + extension;
 			}
 		}

@@ -80,6 +80,9 @@ namespace Spirit.Forms
 			this.chbCustom.Checked= ri.Custom;
 			this.txtDefined.Text= ri.Defined;
 			this.txtDefined.Enabled= ri.Custom;
+			this.txtNewNameAndRandom.Text = ri.NewNameAndRandom;
+			this.txtRandomAndNewName.Text = ri.RandomAndNewName;
+			this.txtPattern.Text = ri.Pattern;
 
 			// Loading is the reverse of saving. A single value is saved as Minimun 0 with Maximum
 			// n, so min 0 or min == max shows just "n". For example, 0/5 shows "5" and 3/8 shows

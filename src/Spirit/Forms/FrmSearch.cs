@@ -46,6 +46,17 @@ namespace Spirit.Forms
             return _instance;
         }
 
+        /// <summary>
+        /// Points the open window, if any, at the table FrmMain now shows; no window is created.
+        /// </summary>
+        public static void UpdateDataTable(DataTable dataTable)
+        {
+            if (_instance != null)
+            {
+                _instance._dataTable = dataTable;
+            }
+        }
+
         private FrmSearch()
         {
             InitializeComponent();
