@@ -41,20 +41,31 @@ namespace Spirit
             string listPath = Path.Combine(Application.StartupPath, fn);
             if (File.Exists(listPath))
             {
-                string[] lines = File.ReadAllLines(listPath, Encoding.UTF8);
-                List<string> list = new List<string>();
-                foreach (string line in lines)
+                // Read and added once the form has loaded: Mono's ListView fetches the virtual items
+                // as soon as VirtualMode is switched on in initListView, before its handler exists.
+                // A file or path that cannot be read is reported as the other ways of adding do.
+                this.Load += delegate
                 {
-                    string trimmed = line.Trim();
-                    if (trimmed == "")
+                    try
                     {
-                        continue;
+                        string[] lines = File.ReadAllLines(listPath, Encoding.UTF8);
+                        List<string> list = new List<string>();
+                        foreach (string line in lines)
+                        {
+                            string trimmed = line.Trim();
+                            if (trimmed == "")
+                            {
+                                continue;
+                            }
+                            list.Add(trimmed);
+                        }
+                        addToListView(list.ToArray());
                     }
-                    list.Add(trimmed);
-                }
-                // Added once the form has loaded: Mono's ListView fetches the virtual items as
-                // soon as VirtualMode is switched on in initListView, before its handler exists.
-                this.Load += delegate { addToListView(list.ToArray()); };
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                };
             }
         }
 
@@ -170,7 +181,7 @@ namespace Spirit
         {
             // The upgrade check runs on a background thread. It never touches controls; it only
             // sets the two volatile fields that the UI timer polls.
-            new Thread(upgradeCheckService).Start();
+            new Thread(upgradeCheckService) { IsBackground = true }.Start();
         }
         private volatile string _upgradeUrl = "";
         private volatile string _message = "";
@@ -817,7 +828,8 @@ namespace Spirit
                     string newFileName = "";
                     // The four branches combine case sensitivity with regex or literal matching.
                     // In literal mode the search text goes through Regex.Escape, so characters
-                    // such as "." or "(" match only themselves.
+                    // such as "." or "(" match only themselves, and each "$" of the replacement is
+                    // doubled, so that "$1" is inserted as it is written.
                     if (replaceInfo.Case && replaceInfo.Regex)
                     {
                         // In regex mode a bad pattern throws. There is no catch here, only the
@@ -830,11 +842,11 @@ namespace Spirit
                     }
                     else if (replaceInfo.Case && !replaceInfo.Regex)
                     {
-                        newFileName = Regex.Replace(shortFileName, Regex.Escape(find), replace);
+                        newFileName = Regex.Replace(shortFileName, Regex.Escape(find), replace.Replace("$", "$$"));
                     }
                     else
                     {
-                        newFileName = Regex.Replace(shortFileName, Regex.Escape(find), replace,
+                        newFileName = Regex.Replace(shortFileName, Regex.Escape(find), replace.Replace("$", "$$"),
                             RegexOptions.IgnoreCase);
                     }
                     // Replacement works on the name without its extension, so the extension is
@@ -1823,18 +1835,25 @@ namespace Spirit
             {
                 return;
             }
-            string[] arr = File.ReadAllLines(ofd.FileName, Encoding.UTF8);
-            List<string> list = new List<string>();
-            foreach (string item in arr)
+            try
             {
-                if (item.Trim()=="")
+                string[] arr = File.ReadAllLines(ofd.FileName, Encoding.UTF8);
+                List<string> list = new List<string>();
+                foreach (string item in arr)
                 {
-                    continue;
+                    if (item.Trim()=="")
+                    {
+                        continue;
+                    }
+                    list.Add(item.Trim());
                 }
-                list.Add(item.Trim());
+                addToListView(list.ToArray());
+                this.lvFiles.Invalidate();
             }
-            addToListView(list.ToArray());
-            this.lvFiles.Invalidate();
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }
 

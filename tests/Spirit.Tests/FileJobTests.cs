@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -165,6 +167,85 @@ namespace Spirit.Tests
                 Assert.Equal("新建了 1 个，已存在 1 个。", d.Messages.Single());
                 Assert.Equal(0, new FileInfo(Path.Combine(dir, "new.txt")).Length);
                 Assert.Equal("old.txt", File.ReadAllText(Path.Combine(dir, "old.txt")));
+            });
+        }
+        /// <summary>
+        /// Runs the scenario and then restores the framework's cross-thread check, which the
+        /// scenario turns on once the tool window has loaded.
+        /// </summary>
+        private static void RunCheckingThreads(Action<UiDriver> scenario)
+        {
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            try
+            {
+                UiDriver.Run(scenario);
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = check;
+            }
+        }
+
+        [Fact]
+        public void FoldersUpperLiftsTheDeepestFolderAndRemovesItsEmptyParent()
+        {
+            string root = Path.Combine(UiDriver.MakeFiles(Path.Combine("R", "B", "C", "c.txt")), "R");
+            RunCheckingThreads(d =>
+            {
+                d.Answer<FrmFoldersUpper>(f =>
+                {
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    UiDriver.Post(f, () =>
+                    {
+                        UiDriver.Get<Button>(f, "btnAdd").PerformClick();
+                        UiDriver.Get<Button>(f, "btnExecute").PerformClick();
+                    });
+                });
+                d.AnswerFolderDialog(root);
+                d.AnswerMessage();
+                d.Answer<FrmFoldersUpper>(f => UiDriver.Post(f, f.Close));
+                d.Click("mTool_FoldersUpper");
+                Assert.Equal("操作成功", d.Messages.Single());
+                string lifted = Directory.GetDirectories(root).Single();
+                Assert.Matches("^R [A-Za-z]{3}$", Path.GetFileName(lifted));
+                Assert.True(File.Exists(Path.Combine(lifted, "c.txt")));
+            });
+        }
+
+        [Fact]
+        public void ImgGroupSortsByShapeAndStopsWhenAMoveFails()
+        {
+            string dir = UiDriver.MakeFiles("t.txt");
+            string locked = UiDriver.MakeFiles();
+            using (Bitmap wide = new Bitmap(2, 1))
+            {
+                wide.Save(Path.Combine(dir, "w.png"), ImageFormat.Png);
+                wide.Save(Path.Combine(locked, "w.png"), ImageFormat.Png);
+            }
+            Directory.CreateDirectory(Path.Combine(locked, "横", "w.png"));
+            RunCheckingThreads(d =>
+            {
+                d.Answer<FrmImgGroup>(f =>
+                {
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    UiDriver.Get<TextBox>(f, "txtPath").Text = dir;
+                    UiDriver.ClickLater(f, "btnStart");
+                });
+                d.AnswerMessage();
+                d.Answer<FrmImgGroup>(f =>
+                {
+                    UiDriver.Get<TextBox>(f, "txtPath").Text = locked;
+                    UiDriver.ClickLater(f, "btnStart");
+                });
+                d.AnswerMessage();
+                d.Answer<FrmImgGroup>(f => UiDriver.Post(f, f.Close));
+                d.Click("mTool_ImgGroup");
+                Assert.Equal("操作完成", d.Messages[0]);
+                Assert.True(File.Exists(Path.Combine(dir, "横", "w.png")));
+                Assert.True(File.Exists(Path.Combine(dir, "非", "t.txt")));
+                Assert.NotEqual("操作完成", d.Messages[1]);
+                Assert.True(File.Exists(Path.Combine(locked, "w.png")));
+                Assert.False(Directory.Exists(Path.Combine(locked, "非")));
             });
         }
     }

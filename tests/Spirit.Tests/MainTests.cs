@@ -187,6 +187,14 @@ namespace Spirit.Tests
                 d.AnswerFileDialog(target);
                 d.Click("mFile_ImportList");
                 Assert.Equal(new[] { "a.txt", "b.jpg" }, d.Names());
+
+                string bad = Path.Combine(dir, "bad.jl");
+                File.WriteAllText(bad, Path.Combine(dir, new string('x', 300) + ".txt"));
+                d.AnswerFileDialog(bad);
+                d.AnswerMessage();
+                d.Click("mFile_ImportList");
+                Assert.Single(d.Messages.Skip(1));
+                Assert.Equal(new[] { "a.txt", "b.jpg" }, d.Names());
             }, "a.txt", "b.jpg");
         }
     }

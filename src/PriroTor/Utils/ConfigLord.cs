@@ -231,14 +231,15 @@ namespace PriroTor.Utils {
 					Directory.CreateDirectory(path);
 				}
 				path = Path.Combine(path, configType.ToString());
-				Stream sRead = new FileStream(path, FileMode.Open, FileAccess.Read);
-				BinaryFormatter bf = new BinaryFormatter();
-				// Without the binder, the file could name any serializable type for the formatter
-				// to build.
-				bf.Binder = new ConfigBinder();
-				object obj = bf.Deserialize(sRead);
-				sRead.Close();
-				return obj;
+				using (Stream sRead = new FileStream(path, FileMode.Open, FileAccess.Read)) {
+					BinaryFormatter bf = new BinaryFormatter();
+					// Without the binder, the file could name any serializable type for the formatter
+					// to build.
+					bf.Binder = new ConfigBinder();
+					object obj = bf.Deserialize(sRead);
+					sRead.Close();
+					return obj;
+				}
 			}
 			catch {
 				return null;

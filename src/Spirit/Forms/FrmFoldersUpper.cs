@@ -64,9 +64,6 @@ namespace Spirit.Forms
 			this.lvPaths.MultiSelect = true;
 			this.lvPaths.HideSelection = false;
 			this.lvPaths.FullRowSelect = true;
-			// This process-wide setting lets workService read and change controls from its own
-			// thread without the framework's cross-thread check throwing.
-			Control.CheckForIllegalCrossThreadCalls = false;
 			base.FormClosing += new FormClosingEventHandler(this.FrmFoldersUpper_FormClosing);
 		}
 
@@ -74,7 +71,7 @@ namespace Spirit.Forms
 		private void FrmFoldersUpper_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closing during a run aborts the worker. workService's catch then receives the abort
-			// exception and filters it by message.
+			// exception and shows no box for it.
 			if (this._thread != null && this._thread.IsAlive)
 			{
 				this._thread.Abort();
@@ -218,8 +215,13 @@ namespace Spirit.Forms
 				MessageBox.Show("先添加文件夹再试", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
+			// A click during a run is ignored, so that two workers never share endlist.
+			if (this._thread != null && this._thread.IsAlive)
+			{
+				return;
+			}
 			// A new thread is started per click. workService disables every control as its first
-			// step.
+			// step, and reaches the controls only through Invoke on the form's own thread.
 			this._thread = new Thread(new ThreadStart(this.workService));
 			this._thread.Start();
 		}
@@ -231,48 +233,54 @@ namespace Spirit.Forms
 			{
 				checked
 				{
-					IEnumerator enumerator = this.Controls.GetEnumerator();
-					try
+					ListViewItem[] items = null;
+					base.Invoke(new MethodInvoker(delegate
 					{
-						while (enumerator.MoveNext())
+						IEnumerator enumerator = this.Controls.GetEnumerator();
+						try
 						{
-							Control control = (Control)enumerator.Current;
-							control.Enabled = false;
+							while (enumerator.MoveNext())
+							{
+								Control control = (Control)enumerator.Current;
+								control.Enabled = false;
+							}
 						}
-					}
-					finally
-					{
-						IDisposable disposable;
-						if ((disposable = (enumerator as IDisposable)) != null)
+						finally
 						{
-							disposable.Dispose();
+							IDisposable disposable;
+							if ((disposable = (enumerator as IDisposable)) != null)
+							{
+								disposable.Dispose();
+							}
 						}
-					}
-					this.progressBar.Enabled = true;
-					this.progressBar.Value = 0;
-					this.progressBar.Minimum = 0;
-					// Maximum is the folder count and Value is raised before each folder is
-					// handled, so the bar is full once the last folder starts.
-					this.progressBar.Maximum = this.lvPaths.Items.Count;
-					IEnumerator enumerator2 = this.lvPaths.Items.GetEnumerator();
+						this.progressBar.Enabled = true;
+						this.progressBar.Value = 0;
+						this.progressBar.Minimum = 0;
+						// Maximum is the folder count and Value is raised before each folder is
+						// handled, so the bar is full once the last folder starts.
+						this.progressBar.Maximum = this.lvPaths.Items.Count;
+						items = new ListViewItem[this.lvPaths.Items.Count];
+						this.lvPaths.Items.CopyTo(items, 0);
+					}));
+					IEnumerator enumerator2 = items.GetEnumerator();
 					try
 					{
 						while (enumerator2.MoveNext())
 						{
 							ListViewItem listViewItem = (ListViewItem)enumerator2.Current;
 							string text = (string)listViewItem.Tag;
-							this.progressBar.Value++;
+							base.Invoke(new MethodInvoker(delegate { this.progressBar.Value++; }));
 							// A missing folder or a drive root stops the whole run; folders
 							// earlier in the list have already been changed. Path.GetDirectoryName
 							// returns null for a root such as "C:\".
 							if (!Directory.Exists(text))
 							{
-								MessageBox.Show("目录不存在:" + text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+								base.Invoke(new MethodInvoker(delegate { MessageBox.Show("目录不存在:" + text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 								return;
 							}
 							if (Path.GetDirectoryName(text) == null)
 							{
-								MessageBox.Show("磁盘目录不能参与操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+								base.Invoke(new MethodInvoker(delegate { MessageBox.Show("磁盘目录不能参与操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 								return;
 							}
 							this.improveAFolderUpper(text);
@@ -286,42 +294,46 @@ namespace Spirit.Forms
 							disposable2.Dispose();
 						}
 					}
-					MessageBox.Show("操作成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 				}
 			}
 			catch (Exception ex)
 			{
-				// An aborted thread raises ThreadAbortException into this catch. A box is shown
-				// only when the message differs from this fixed text.
-				if (ex.Message != "正在中止线程。")
+				// An aborted thread raises ThreadAbortException into this catch, and no box is
+				// shown for it. Here and in finally the form's thread is not waited for, because
+				// an Abort called on that thread waits until this thread leaves catch or finally.
+				if (!(ex is ThreadAbortException))
 				{
-					MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					base.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation); }));
 				}
 			}
 			finally
 			{
 				// Runs after success, an early return, an error or an abort, so the controls are
 				// always re-enabled.
-				IEnumerator enumerator3 = this.Controls.GetEnumerator();
-				checked
+				base.BeginInvoke(new MethodInvoker(delegate
 				{
-					try
+					IEnumerator enumerator3 = this.Controls.GetEnumerator();
+					checked
 					{
-						while (enumerator3.MoveNext())
+						try
 						{
-							Control control2 = (Control)enumerator3.Current;
-							control2.Enabled = true;
+							while (enumerator3.MoveNext())
+							{
+								Control control2 = (Control)enumerator3.Current;
+								control2.Enabled = true;
+							}
+						}
+						finally
+						{
+							IDisposable disposable3;
+							if ((disposable3 = (enumerator3 as IDisposable)) != null)
+							{
+								disposable3.Dispose();
+							}
 						}
 					}
-					finally
-					{
-						IDisposable disposable3;
-						if ((disposable3 = (enumerator3 as IDisposable)) != null)
-						{
-							disposable3.Dispose();
-						}
-					}
-				}
+				}));
 			}
 		}
 

@@ -31,6 +31,12 @@ namespace Spirit.Forms
 				MessageBox.Show("文件夹位置不存在", "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
+			// A click during a run is ignored, so that two workers never move the same files.
+			// workSerice reaches the controls only through Invoke on the form's own thread.
+			if (this._thread != null && this._thread.IsAlive)
+			{
+				return;
+			}
 			this._thread = new Thread(new ThreadStart(this.workSerice));
 			this._thread.Start();
 		}
@@ -40,9 +46,10 @@ namespace Spirit.Forms
 		{
 			try
 			{
-				IEnumerator enumerator = this.Controls.GetEnumerator();
-				checked
+				string text = null;
+				base.Invoke(new MethodInvoker(delegate
 				{
+					IEnumerator enumerator = this.Controls.GetEnumerator();
 					try
 					{
 						while (enumerator.MoveNext())
@@ -60,23 +67,29 @@ namespace Spirit.Forms
 						}
 					}
 					this.progressBar1.Enabled = true;
-					string text = this.txtPath.Text.Trim();
+					text = this.txtPath.Text.Trim();
+				}));
+				checked
+				{
 					// The root and every subfolder at any depth are listed once before any file
 					// moves. Kind folders created during the run are therefore not visited.
 					string[] directories = Directory.GetDirectories(text, "*.*", SearchOption.AllDirectories);
 					List<string> list = new List<string>();
 					list.Add(text);
 					list.AddRange(directories);
-					this.progressBar1.Value = 0;
-					this.progressBar1.Minimum = 0;
-					this.progressBar1.Maximum = list.Count;
+					base.Invoke(new MethodInvoker(delegate
+					{
+						this.progressBar1.Value = 0;
+						this.progressBar1.Minimum = 0;
+						this.progressBar1.Maximum = list.Count;
+					}));
 					IEnumerator enumerator2 = list.GetEnumerator();
 					try
 					{
 						while (enumerator2.MoveNext())
 						{
 							string text2 = (string)enumerator2.Current;
-							this.progressBar1.Value++;
+							base.Invoke(new MethodInvoker(delegate { this.progressBar1.Value++; }));
 							string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text2);
 							// Folders already named as one of the four kinds are skipped, so a
 							// rerun does not sort their contents again. The name is compared
@@ -87,9 +100,9 @@ namespace Spirit.Forms
 								string[] files = Directory.GetFiles(text2, "*.*", SearchOption.TopDirectoryOnly);
 								foreach (string text3 in files)
 								{
+									string ext;
 									try
 									{
-										string ext;
 										// The image is disposed before the move, because
 										// Image.FromFile keeps the file locked until then.
 										using (Image image = Image.FromFile(text3))
@@ -115,15 +128,14 @@ namespace Spirit.Forms
 												}
 											}
 										}
-										this.saveFile(text3, ext);
 									}
 									catch
 									{
-										// This handles files Image.FromFile cannot load, and also
-										// images whose first move threw. If this move throws as
-										// well, the exception leaves the loop and ends the run.
-										this.saveFile(text3, "非");
+										// This handles files Image.FromFile cannot load.
+										ext = "非";
 									}
+									// A move that throws leaves the loop and ends the run.
+									this.saveFile(text3, ext);
 								}
 							}
 						}
@@ -136,32 +148,37 @@ namespace Spirit.Forms
 							disposable2.Dispose();
 						}
 					}
-					MessageBox.Show("操作完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 				}
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				// Here and in finally the form's thread is not waited for, because an Abort called
+				// on that thread waits until this thread leaves catch or finally.
+				base.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand); }));
 			}
 			finally
 			{
-				IEnumerator enumerator3 = this.Controls.GetEnumerator();
-				try
+				base.BeginInvoke(new MethodInvoker(delegate
 				{
-					while (enumerator3.MoveNext())
+					IEnumerator enumerator3 = this.Controls.GetEnumerator();
+					try
 					{
-						Control control2 = (Control)enumerator3.Current;
-						control2.Enabled = true;
+						while (enumerator3.MoveNext())
+						{
+							Control control2 = (Control)enumerator3.Current;
+							control2.Enabled = true;
+						}
 					}
-				}
-				finally
-				{
-					IDisposable disposable3;
-					if ((disposable3 = (enumerator3 as IDisposable)) != null)
+					finally
 					{
-						disposable3.Dispose();
+						IDisposable disposable3;
+						if ((disposable3 = (enumerator3 as IDisposable)) != null)
+						{
+							disposable3.Dispose();
+						}
 					}
-				}
+				}));
 			}
 		}
 
@@ -200,9 +217,6 @@ namespace Spirit.Forms
 		private void FrmImgGroup_Load(object sender, EventArgs e)
 		{
 			base.FormClosing += new FormClosingEventHandler(this.FrmImgGroup_FormClosing);
-			// This process-wide setting lets workSerice read and change controls from its own
-			// thread without the framework's cross-thread check throwing.
-			Control.CheckForIllegalCrossThreadCalls = false;
 			base.AllowDrop = true;
 			base.DragEnter += new DragEventHandler(this.FrmImgGroup_DragEnter);
 			base.DragDrop += new DragEventHandler(this.FrmImgGroup_DragDrop);
