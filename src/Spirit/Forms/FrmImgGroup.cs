@@ -1,11 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -17,13 +15,11 @@ namespace Spirit.Forms
 	/// </summary>
 	public class FrmImgGroup : Form
 	{
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FrmImgGroup()
 		{
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnStart_Click(object sender, EventArgs e)
 		{
 			if (!Directory.Exists(this.txtPath.Text.Trim()))
@@ -32,124 +28,88 @@ namespace Spirit.Forms
 				return;
 			}
 			// A click during a run is ignored, so that two workers never move the same files.
-			// workSerice reaches the controls only through Invoke on the form's own thread.
+			// workService reaches the controls only through Invoke on the form's own thread.
 			if (this._thread != null && this._thread.IsAlive)
 			{
 				return;
 			}
-			this._thread = new Thread(new ThreadStart(this.workSerice));
+			this._thread = new Thread(new ThreadStart(this.workService));
 			this._thread.Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void workSerice()
+		private void workService()
 		{
 			try
 			{
-				string text = null;
+				string path = null;
 				base.Invoke(new MethodInvoker(delegate
 				{
-					IEnumerator enumerator = this.Controls.GetEnumerator();
-					try
+					foreach (Control control in this.Controls)
 					{
-						while (enumerator.MoveNext())
-						{
-							Control control = (Control)enumerator.Current;
-							control.Enabled = false;
-						}
-					}
-					finally
-					{
-						IDisposable disposable;
-						if ((disposable = (enumerator as IDisposable)) != null)
-						{
-							disposable.Dispose();
-						}
+						control.Enabled = false;
 					}
 					this.progressBar1.Enabled = true;
-					text = this.txtPath.Text.Trim();
+					path = this.txtPath.Text.Trim();
 				}));
-				checked
+				// The root and every subfolder at any depth are listed once before any file
+				// moves. Kind folders created during the run are therefore not visited.
+				string[] directories = Directory.GetDirectories(path, "*.*", SearchOption.AllDirectories);
+				List<string> list = new List<string>();
+				list.Add(path);
+				list.AddRange(directories);
+				base.Invoke(new MethodInvoker(delegate
 				{
-					// The root and every subfolder at any depth are listed once before any file
-					// moves. Kind folders created during the run are therefore not visited.
-					string[] directories = Directory.GetDirectories(text, "*.*", SearchOption.AllDirectories);
-					List<string> list = new List<string>();
-					list.Add(text);
-					list.AddRange(directories);
-					base.Invoke(new MethodInvoker(delegate
+					this.progressBar1.Value = 0;
+					this.progressBar1.Minimum = 0;
+					this.progressBar1.Maximum = list.Count;
+				}));
+				foreach (string folder in list)
+				{
+					base.Invoke(new MethodInvoker(delegate { this.progressBar1.Value++; }));
+					string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(folder);
+					// Folders already named as one of the four kinds are skipped, so a
+					// rerun does not sort their contents again. The name is compared
+					// without its extension, so "横.old" is skipped too.
+					if (fileNameWithoutExtension != "横" && fileNameWithoutExtension != "竖" && fileNameWithoutExtension != "正" && fileNameWithoutExtension != "非")
 					{
-						this.progressBar1.Value = 0;
-						this.progressBar1.Minimum = 0;
-						this.progressBar1.Maximum = list.Count;
-					}));
-					IEnumerator enumerator2 = list.GetEnumerator();
-					try
-					{
-						while (enumerator2.MoveNext())
+						string[] files = Directory.GetFiles(folder, "*.*", SearchOption.TopDirectoryOnly);
+						foreach (string file in files)
 						{
-							string text2 = (string)enumerator2.Current;
-							base.Invoke(new MethodInvoker(delegate { this.progressBar1.Value++; }));
-							string fileNameWithoutExtension = Path.GetFileNameWithoutExtension(text2);
-							// Folders already named as one of the four kinds are skipped, so a
-							// rerun does not sort their contents again. The name is compared
-							// without its extension, so "横.old" is skipped too.
-							bool flag = fileNameWithoutExtension != "横" && fileNameWithoutExtension != "竖" && fileNameWithoutExtension != "正" && fileNameWithoutExtension != "非";
-							if (flag)
+							string kind;
+							try
 							{
-								string[] files = Directory.GetFiles(text2, "*.*", SearchOption.TopDirectoryOnly);
-								foreach (string text3 in files)
+								// The image is disposed before the move, because
+								// Image.FromFile keeps the file locked until then.
+								using (Image image = Image.FromFile(file))
 								{
-									string ext;
-									try
+									// Equal sides give square; otherwise wider gives
+									// landscape and taller gives portrait. For example,
+									// 1080x1080 is square and 1920x1080 is landscape.
+									if (image.Width == image.Height)
 									{
-										// The image is disposed before the move, because
-										// Image.FromFile keeps the file locked until then.
-										using (Image image = Image.FromFile(text3))
-										{
-											// Equal sides give square; otherwise wider gives
-											// landscape and taller gives portrait. For example,
-											// 1080x1080 is square and 1920x1080 is landscape.
-											bool flag2 = image.Width == image.Height;
-											if (flag2)
-											{
-												ext = "正";
-											}
-											else
-											{
-												bool flag3 = image.Width >= image.Height;
-												if (flag3)
-												{
-													ext = "横";
-												}
-												else
-												{
-													ext = "竖";
-												}
-											}
-										}
+										kind = "正";
 									}
-									catch
+									else if (image.Width >= image.Height)
 									{
-										// This handles files Image.FromFile cannot load.
-										ext = "非";
+										kind = "横";
 									}
-									// A move that throws leaves the loop and ends the run.
-									this.saveFile(text3, ext);
+									else
+									{
+										kind = "竖";
+									}
 								}
 							}
+							catch
+							{
+								// This handles files Image.FromFile cannot load.
+								kind = "非";
+							}
+							// A move that throws leaves the loop and ends the run.
+							this.saveFile(file, kind);
 						}
 					}
-					finally
-					{
-						IDisposable disposable2;
-						if ((disposable2 = (enumerator2 as IDisposable)) != null)
-						{
-							disposable2.Dispose();
-						}
-					}
-					base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 				}
+				base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作完成", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 			}
 			catch (Exception ex)
 			{
@@ -161,22 +121,9 @@ namespace Spirit.Forms
 			{
 				base.BeginInvoke(new MethodInvoker(delegate
 				{
-					IEnumerator enumerator3 = this.Controls.GetEnumerator();
-					try
+					foreach (Control control in this.Controls)
 					{
-						while (enumerator3.MoveNext())
-						{
-							Control control2 = (Control)enumerator3.Current;
-							control2.Enabled = true;
-						}
-					}
-					finally
-					{
-						IDisposable disposable3;
-						if ((disposable3 = (enumerator3 as IDisposable)) != null)
-						{
-							disposable3.Dispose();
-						}
+						control.Enabled = true;
 					}
 				}));
 			}
@@ -186,23 +133,21 @@ namespace Spirit.Forms
 		/// Moves the file into the kind folder next to it, e.g. "D:\P\a.jpg" to "D:\P\横\a.jpg". A
 		/// same-named file already there is deleted first, because File.Move does not overwrite.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void saveFile(string fileName, string kindName)
 		{
-			string text = Path.Combine(Path.GetDirectoryName(fileName), kindName);
-			if (!Directory.Exists(text))
+			string kindFolder = Path.Combine(Path.GetDirectoryName(fileName), kindName);
+			if (!Directory.Exists(kindFolder))
 			{
-				Directory.CreateDirectory(text);
+				Directory.CreateDirectory(kindFolder);
 			}
-			string text2 = Path.Combine(text, Path.GetFileName(fileName));
-			if (File.Exists(text2))
+			string newPath = Path.Combine(kindFolder, Path.GetFileName(fileName));
+			if (File.Exists(newPath))
 			{
-				File.Delete(text2);
+				File.Delete(newPath);
 			}
-			File.Move(fileName, text2);
+			File.Move(fileName, newPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnPath_Click(object sender, EventArgs e)
 		{
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
@@ -213,7 +158,6 @@ namespace Spirit.Forms
 			this.txtPath.Text = folderBrowserDialog.SelectedPath;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmImgGroup_Load(object sender, EventArgs e)
 		{
 			base.FormClosing += new FormClosingEventHandler(this.FrmImgGroup_FormClosing);
@@ -222,20 +166,19 @@ namespace Spirit.Forms
 			base.DragDrop += new DragEventHandler(this.FrmImgGroup_DragDrop);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmImgGroup_DragDrop(object sender, DragEventArgs e)
 		{
 			try
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-				for (int i = 0; i < array.Length; i++)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < paths.Length; i++)
 				{
-					string text = array[i];
-					FileInfo fileInfo = new FileInfo(text);
+					string path = paths[i];
+					FileInfo fileInfo = new FileInfo(path);
 					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
 					{
 						// When several folders are dropped, the last one in the list is kept.
-						this.txtPath.Text = text;
+						this.txtPath.Text = path;
 					}
 				}
 			}
@@ -249,16 +192,15 @@ namespace Spirit.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmImgGroup_DragEnter(object sender, DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-				for (int i = 0; i < array.Length; i++)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < paths.Length; i++)
 				{
-					string text = array[i];
-					FileInfo fileInfo = new FileInfo(text);
+					string path = paths[i];
+					FileInfo fileInfo = new FileInfo(path);
 					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
 					{
 						e.Effect = DragDropEffects.Copy;
@@ -270,7 +212,6 @@ namespace Spirit.Forms
 			e.Effect = DragDropEffects.None;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmImgGroup_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (this._thread != null && this._thread.IsAlive)
@@ -280,7 +221,6 @@ namespace Spirit.Forms
 		}
 
 		[DebuggerNonUserCode]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			try
@@ -296,7 +236,6 @@ namespace Spirit.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.label1 = new Label();
