@@ -1,12 +1,10 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -25,25 +23,24 @@ namespace Spirit.Forms
 		/// </summary>
 		private string getNewFolderName(string parentPath)
 		{
-			string text = "";
+			string letters = "";
 			for (int i = 0; i < 3; i++)
 			{
-				text += this._letters[this._random.Next(0, this._letters.Length)].ToString();
+				letters += this._letters[this._random.Next(0, this._letters.Length)].ToString();
 			}
-			string text2 = Path.Combine(parentPath, Path.GetFileName(parentPath) + " " + text);
-			while (Directory.Exists(text2))
+			string newPath = Path.Combine(parentPath, Path.GetFileName(parentPath) + " " + letters);
+			while (Directory.Exists(newPath))
 			{
-				text = "";
+				letters = "";
 				for (int j = 0; j < 3; j++)
 				{
-					text += this._letters[this._random.Next(0, this._letters.Length)].ToString();
+					letters += this._letters[this._random.Next(0, this._letters.Length)].ToString();
 				}
-				text2 = Path.Combine(parentPath, Path.GetFileName(parentPath) + " " + text);
+				newPath = Path.Combine(parentPath, Path.GetFileName(parentPath) + " " + letters);
 			}
-			return text2;
+			return newPath;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public FrmFoldersUpper()
 		{
 			this._random = new Random();
@@ -52,12 +49,11 @@ namespace Spirit.Forms
 			this.InitializeComponent();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FrmFolderMoveToTop_Load(object sender, EventArgs e)
+		private void FrmFoldersUpper_Load(object sender, EventArgs e)
 		{
 			this.lvPaths.AllowDrop = true;
-			this.lvPaths.DragEnter += new DragEventHandler(this.FrmImgGroup_DragEnter);
-			this.lvPaths.DragDrop += new DragEventHandler(this.FrmImgGroup_DragDrop);
+			this.lvPaths.DragEnter += new DragEventHandler(this.lvPaths_DragEnter);
+			this.lvPaths.DragDrop += new DragEventHandler(this.lvPaths_DragDrop);
 			this.lvPaths.Items.Clear();
 			this.lvPaths.Columns.Add("位置", 570);
 			this.lvPaths.View = View.Details;
@@ -67,7 +63,6 @@ namespace Spirit.Forms
 			base.FormClosing += new FormClosingEventHandler(this.FrmFoldersUpper_FormClosing);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void FrmFoldersUpper_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// Closing during a run aborts the worker. workService's catch then receives the abort
@@ -78,20 +73,19 @@ namespace Spirit.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FrmImgGroup_DragDrop(object sender, DragEventArgs e)
+		private void lvPaths_DragDrop(object sender, DragEventArgs e)
 		{
 			try
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-				for (int i = 0; i < array.Length; i++)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < paths.Length; i++)
 				{
-					string text = array[i];
-					FileInfo fileInfo = new FileInfo(text);
+					string path = paths[i];
+					FileInfo fileInfo = new FileInfo(path);
 					// Only directories are listed; dropped files are ignored.
 					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
 					{
-						this.addToListView(text);
+						this.addToListView(path);
 					}
 				}
 			}
@@ -109,52 +103,34 @@ namespace Spirit.Forms
 		/// Adds path unless an item with exactly the same text is already listed. The comparison is
 		/// ordinal and case-sensitive.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void addToListView(string path)
 		{
-			bool flag = false;
-			IEnumerator enumerator = this.lvPaths.Items.GetEnumerator();
-			checked
+			bool listed = false;
+			foreach (ListViewItem listViewItem in this.lvPaths.Items)
 			{
-				try
+				if (listViewItem.Text == path)
 				{
-					while (enumerator.MoveNext())
-					{
-						ListViewItem listViewItem = (ListViewItem)enumerator.Current;
-						if (listViewItem.Text == path)
-						{
-							flag = true;
-						}
-					}
+					listed = true;
 				}
-				finally
+			}
+			if (!listed)
+			{
+				this.lvPaths.Items.Add(new ListViewItem(path)
 				{
-					IDisposable disposable;
-					if ((disposable = (enumerator as IDisposable)) != null)
-					{
-						disposable.Dispose();
-					}
-				}
-				if (!flag)
-				{
-					this.lvPaths.Items.Add(new ListViewItem(path)
-					{
-						Tag = path
-					});
-				}
+					Tag = path
+				});
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FrmImgGroup_DragEnter(object sender, DragEventArgs e)
+		private void lvPaths_DragEnter(object sender, DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop, false);
-				for (int i = 0; i < array.Length; i++)
+				string[] paths = (string[])e.Data.GetData(DataFormats.FileDrop, false);
+				for (int i = 0; i < paths.Length; i++)
 				{
-					string text = array[i];
-					FileInfo fileInfo = new FileInfo(text);
+					string path = paths[i];
+					FileInfo fileInfo = new FileInfo(path);
 					if ((fileInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory)
 					{
 						e.Effect = DragDropEffects.Copy;
@@ -166,7 +142,6 @@ namespace Spirit.Forms
 			e.Effect = DragDropEffects.None;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
@@ -177,28 +152,23 @@ namespace Spirit.Forms
 			this.addToListView(folderBrowserDialog.SelectedPath);
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnDelete_Click(object sender, EventArgs e)
 		{
-			checked
+			if (this.lvPaths.SelectedItems.Count == 0)
 			{
-				if (this.lvPaths.SelectedItems.Count == 0)
+				MessageBox.Show("请先选择记录后再删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+			else if (MessageBox.Show("确定要删除吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+			{
+				// Items are removed from the last selected index down, because each removal
+				// shrinks SelectedItems and shifts the later indexes.
+				for (int i = this.lvPaths.SelectedItems.Count - 1; i >= 0; i--)
 				{
-					MessageBox.Show("请先选择记录后再删除", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				}
-				else if (MessageBox.Show("确定要删除吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-				{
-					// Items are removed from the last selected index down, because each removal
-					// shrinks SelectedItems and shifts the later indexes.
-					for (int num = this.lvPaths.SelectedItems.Count - 1; num >= 0; num += -1)
-					{
-						this.lvPaths.SelectedItems[num].Remove();
-					}
+					this.lvPaths.SelectedItems[i].Remove();
 				}
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnClear_Click(object sender, EventArgs e)
 		{
 			if (MessageBox.Show("确定要清空吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -207,7 +177,6 @@ namespace Spirit.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnExecute_Click(object sender, EventArgs e)
 		{
 			if (this.lvPaths.Items.Count == 0)
@@ -226,76 +195,46 @@ namespace Spirit.Forms
 			this._thread.Start();
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void workService()
 		{
 			try
 			{
-				checked
+				ListViewItem[] items = null;
+				base.Invoke(new MethodInvoker(delegate
 				{
-					ListViewItem[] items = null;
-					base.Invoke(new MethodInvoker(delegate
+					foreach (Control control in this.Controls)
 					{
-						IEnumerator enumerator = this.Controls.GetEnumerator();
-						try
-						{
-							while (enumerator.MoveNext())
-							{
-								Control control = (Control)enumerator.Current;
-								control.Enabled = false;
-							}
-						}
-						finally
-						{
-							IDisposable disposable;
-							if ((disposable = (enumerator as IDisposable)) != null)
-							{
-								disposable.Dispose();
-							}
-						}
-						this.progressBar.Enabled = true;
-						this.progressBar.Value = 0;
-						this.progressBar.Minimum = 0;
-						// Maximum is the folder count and Value is raised before each folder is
-						// handled, so the bar is full once the last folder starts.
-						this.progressBar.Maximum = this.lvPaths.Items.Count;
-						items = new ListViewItem[this.lvPaths.Items.Count];
-						this.lvPaths.Items.CopyTo(items, 0);
-					}));
-					IEnumerator enumerator2 = items.GetEnumerator();
-					try
-					{
-						while (enumerator2.MoveNext())
-						{
-							ListViewItem listViewItem = (ListViewItem)enumerator2.Current;
-							string text = (string)listViewItem.Tag;
-							base.Invoke(new MethodInvoker(delegate { this.progressBar.Value++; }));
-							// A missing folder or a drive root stops the whole run; folders
-							// earlier in the list have already been changed. Path.GetDirectoryName
-							// returns null for a root such as "C:\".
-							if (!Directory.Exists(text))
-							{
-								base.Invoke(new MethodInvoker(delegate { MessageBox.Show("目录不存在:" + text, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
-								return;
-							}
-							if (Path.GetDirectoryName(text) == null)
-							{
-								base.Invoke(new MethodInvoker(delegate { MessageBox.Show("磁盘目录不能参与操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
-								return;
-							}
-							this.improveAFolderUpper(text);
-						}
+						control.Enabled = false;
 					}
-					finally
+					this.progressBar.Enabled = true;
+					this.progressBar.Value = 0;
+					this.progressBar.Minimum = 0;
+					// Maximum is the folder count and Value is raised before each folder is
+					// handled, so the bar is full once the last folder starts.
+					this.progressBar.Maximum = this.lvPaths.Items.Count;
+					items = new ListViewItem[this.lvPaths.Items.Count];
+					this.lvPaths.Items.CopyTo(items, 0);
+				}));
+				foreach (ListViewItem listViewItem in items)
+				{
+					string path = (string)listViewItem.Tag;
+					base.Invoke(new MethodInvoker(delegate { this.progressBar.Value++; }));
+					// A missing folder or a drive root stops the whole run; folders
+					// earlier in the list have already been changed. Path.GetDirectoryName
+					// returns null for a root such as "C:\".
+					if (!Directory.Exists(path))
 					{
-						IDisposable disposable2;
-						if ((disposable2 = (enumerator2 as IDisposable)) != null)
-						{
-							disposable2.Dispose();
-						}
+						base.Invoke(new MethodInvoker(delegate { MessageBox.Show("目录不存在:" + path, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
+						return;
 					}
-					base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
+					if (Path.GetDirectoryName(path) == null)
+					{
+						base.Invoke(new MethodInvoker(delegate { MessageBox.Show("磁盘目录不能参与操作", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
+						return;
+					}
+					this.improveAFolderUpper(path);
 				}
+				base.Invoke(new MethodInvoker(delegate { MessageBox.Show("操作成功", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
 			}
 			catch (Exception ex)
 			{
@@ -313,25 +252,9 @@ namespace Spirit.Forms
 				// always re-enabled.
 				base.BeginInvoke(new MethodInvoker(delegate
 				{
-					IEnumerator enumerator3 = this.Controls.GetEnumerator();
-					checked
+					foreach (Control control in this.Controls)
 					{
-						try
-						{
-							while (enumerator3.MoveNext())
-							{
-								Control control2 = (Control)enumerator3.Current;
-								control2.Enabled = true;
-							}
-						}
-						finally
-						{
-							IDisposable disposable3;
-							if ((disposable3 = (enumerator3 as IDisposable)) != null)
-							{
-								disposable3.Dispose();
-							}
-						}
+						control.Enabled = true;
 					}
 				}));
 			}
@@ -342,22 +265,21 @@ namespace Spirit.Forms
 		/// while it is being walked. A deepest folder "D:\A\B\C" moves to "D:\A\A xQb", beside its
 		/// old parent "D:\A\B".
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void improveAFolderUpper(string path)
 		{
 			this.endlist = new List<string>();
 			FileSystemInfo fileSystemInfo = new DirectoryInfo(path);
-			this.GetFiles(fileSystemInfo, false);
-			foreach (string text in this.endlist)
+			this.collectEndFolders(fileSystemInfo, false);
+			foreach (string folder in this.endlist)
 			{
-				string directoryName = Path.GetDirectoryName(text);
-				if (directoryName != null && !(directoryName == text))
+				string parentPath = Path.GetDirectoryName(folder);
+				if (parentPath != null && parentPath != folder)
 				{
-					string directoryName2 = Path.GetDirectoryName(directoryName);
-					if (!(directoryName2 == directoryName))
+					string grandparentPath = Path.GetDirectoryName(parentPath);
+					if (grandparentPath != parentPath)
 					{
-						string newFolderName = this.getNewFolderName(directoryName2);
-						Directory.Move(text, newFolderName);
+						string newFolderName = this.getNewFolderName(grandparentPath);
+						Directory.Move(folder, newFolderName);
 					}
 				}
 			}
@@ -365,14 +287,14 @@ namespace Spirit.Forms
 			// non-recursive Directory.Delete throws on a non-empty folder, and that is swallowed,
 			// so parents that still hold files or folders stay. Only the immediate parent is
 			// tried.
-			foreach (string text2 in this.endlist)
+			foreach (string folder in this.endlist)
 			{
-				string directoryName3 = Path.GetDirectoryName(text2);
+				string parentPath = Path.GetDirectoryName(folder);
 				try
 				{
-					if (Directory.Exists(directoryName3))
+					if (Directory.Exists(parentPath))
 					{
-						Directory.Delete(directoryName3);
+						Directory.Delete(parentPath);
 					}
 				}
 				catch
@@ -387,43 +309,34 @@ namespace Spirit.Forms
 		/// and drops to false once it has a subfolder. Files do not count, so a deepest folder may
 		/// still hold files.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void GetFiles(FileSystemInfo fileSystemInfo, bool isend)
+		private void collectEndFolders(FileSystemInfo fileSystemInfo, bool isend)
 		{
-			bool exists = fileSystemInfo.Exists;
-			if (exists)
+			if (fileSystemInfo.Exists)
 			{
 				DirectoryInfo directoryInfo = fileSystemInfo as DirectoryInfo;
 				if (directoryInfo != null)
 				{
 					FileSystemInfo[] fileSystemInfos = directoryInfo.GetFileSystemInfos();
-					checked
+					for (int i = 0; i < fileSystemInfos.Length; i++)
 					{
-						for (int i = 0; i < fileSystemInfos.Length; i++)
+						if ((fileSystemInfos[i].Attributes & FileAttributes.System) != FileAttributes.System)
 						{
-							bool flag = (fileSystemInfos[i].Attributes & FileAttributes.System) != FileAttributes.System;
-							bool flag2 = flag;
-							if (flag2)
+							if ((fileSystemInfos[i].Attributes & FileAttributes.Directory) == FileAttributes.Directory)
 							{
-								bool flag3 = (fileSystemInfos[i].Attributes & FileAttributes.Directory) == FileAttributes.Directory;
-								if (flag3)
-								{
-									isend = false;
-									this.GetFiles(fileSystemInfos[i], true);
-								}
+								isend = false;
+								this.collectEndFolders(fileSystemInfos[i], true);
 							}
 						}
-						if (isend)
-						{
-							this.endlist.Add(fileSystemInfo.FullName);
-						}
+					}
+					if (isend)
+					{
+						this.endlist.Add(fileSystemInfo.FullName);
 					}
 				}
 			}
 		}
 
 		[DebuggerNonUserCode]
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			try
@@ -439,7 +352,6 @@ namespace Spirit.Forms
 			}
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void InitializeComponent()
 		{
 			this.lvPaths = new ListView();
@@ -503,7 +415,7 @@ namespace Spirit.Forms
 			base.ShowInTaskbar = false;
 			base.StartPosition = FormStartPosition.CenterScreen;
 			this.Text = "最后一层文件夹上移";
-			base.Load += new EventHandler(this.FrmFolderMoveToTop_Load);
+			base.Load += new EventHandler(this.FrmFoldersUpper_Load);
 			base.ResumeLayout(false);
 		}
 
