@@ -25,35 +25,30 @@ namespace PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _Str
         public string Str
         {
             get { return _Str; }
             set { _Str = value; }
         }
 
-        // Token: _IsFront
         public bool IsFront
         {
             get { return _IsFront; }
             set { _IsFront = value; }
         }
 
-        // Token: _FrontCount
         public int? FrontCount
         {
             get { return _FrontCount; }
             set { _FrontCount = value; }
         }
 
-        // Token: _BackCount
         public int? BackCount
         {
             get { return _BackCount; }
             set { _BackCount = value; }
         }
 
-        // Token: _DelSelf
         public bool DelSelf
         {
             get { return _DelSelf; }

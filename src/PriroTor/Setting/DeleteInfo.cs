@@ -25,35 +25,30 @@ namespace PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _IsFront
         public bool IsFront
         {
             get { return _IsFront; }
             set { _IsFront = value; }
         }
 
-        // Token: _IndexFront
         public int? IndexFront
         {
             get { return _IndexFront; }
             set { _IndexFront = value; }
         }
 
-        // Token: _CountFront
         public int? CountFront
         {
             get { return _CountFront; }
             set { _CountFront = value; }
         }
 
-        // Token: _IndexBack
         public int? IndexBack
         {
             get { return _IndexBack; }
             set { _IndexBack = value; }
         }
 
-        // Token: _CountBack
         public int? CountBack
         {
             get { return _CountBack; }

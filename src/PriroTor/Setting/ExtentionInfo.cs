@@ -23,28 +23,24 @@ namespace PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _All
         public bool All
         {
             get { return _All; }
             set { _All = value; }
         }
 
-        // Token: _NewAllExt
         public string NewAllExt
         {
             get { return _NewAllExt; }
             set { _NewAllExt = value; }
         }
 
-        // Token: _OldExt
         public string OldExt
         {
             get { return _OldExt; }
             set { _OldExt = value; }
         }
 
-        // Token: _NewExt
         public string NewExt
         {
             get { return _NewExt; }

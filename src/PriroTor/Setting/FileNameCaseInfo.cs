@@ -20,14 +20,12 @@ namespace PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _NameCase
         public FileNameCaseStyle NameCase
         {
             get { return _NameCase; }
             set { _NameCase = value; }
         }
 
-        // Token: _ExtensionCase
         public ExtensionCaseStyle ExtensionCase
         {
             get { return _ExtensionCase; }

@@ -19,14 +19,12 @@ namespace PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _Prefix
         public string Prefix
         {
             get { return _Prefix; }
             set { _Prefix = value; }
         }
 
-        // Token: _Suffix
         public string Suffix
         {
             get { return _Suffix; }

@@ -37,34 +37,29 @@ namespace PriroTor.Setting
         #endregion
         #region Property
 
-        // Token: _insertFromFront
         public bool InsertFromFront
         {
             get { return _insertFromFront; }
             set { _insertFromFront = value; }
         }
-        // Token: _indexFront
         public int? IndexFront
         {
             get { return _indexFront; }
             set { _indexFront = value; }
         }
 
-        // Token: _indexBack
         public int? IndexBack
         {
             get { return _indexBack; }
             set { _indexBack = value; }
         }
 
-        // Token: _contentFront
         public string ContentFront
         {
             get { return _contentFront; }
             set { _contentFront = value; }
         }
 
-        // Token: _contentBack
         public string ContentBack
         {
             get { return _contentBack; }

@@ -40,56 +40,48 @@ namespace PriroTor.Setting
         }
         #endregion
         #region Property
-        // Token: _Style
         public NumStyle Style
         {
             get { return _Style; }
             set { _Style = value; }
         }
 
-        // Token: _NewNameAndNum
         public string NewNameAndNum
         {
             get { return _NewNameAndNum; }
             set { _NewNameAndNum = value; }
         }
 
-        // Token: _NumAndNewName
         public string NumAndNewName
         {
             get { return _NumAndNewName; }
             set { _NumAndNewName = value; }
         }
 
-        // Token: _Custom
         public string Custom
         {
             get { return _Custom; }
             set { _Custom = value; }
         }
 
-        // Token: _Start
         public int? Start
         {
             get { return _Start; }
             set { _Start = value; }
         }
 
-        // Token: _Increment
         public int? Increment
         {
             get { return _Increment; }
             set { _Increment = value; }
         }
 
-        // Token: _Bits
         public int? Bits
         {
             get { return _Bits; }
             set { _Bits = value; }
         }
 
-        // Token: _Addition
         public string Addition
         {
             get { return _Addition; }

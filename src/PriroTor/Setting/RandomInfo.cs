@@ -50,49 +50,42 @@ namespace PriroTor.Setting
         }
         #endregion
         #region Property
-        // Token: _Minimun
         public int Minimun
         {
             get { return _Minimun; }
             set { _Minimun = value; }
         }
 
-        // Token: _Maximum
         public int Maximum
         {
             get { return _Maximum; }
             set { _Maximum = value; }
         }
 
-        // Token: _UpperCase
         public bool UpperCase
         {
             get { return _UpperCase; }
             set { _UpperCase = value; }
         }
 
-        // Token: _LowerCase
         public bool LowerCase
         {
             get { return _LowerCase; }
             set { _LowerCase = value; }
         }
 
-        // Token: _Chinese
         public bool Chinese
         {
             get { return _Chinese; }
             set { _Chinese = value; }
         }
 
-        // Token: _Number
         public bool Number
         {
             get { return _Number; }
             set { _Number = value; }
         }
 
-        // Token: _Custom
         public bool Custom
         {
             get { return _Custom; }
@@ -100,35 +93,30 @@ namespace PriroTor.Setting
         }
 
 
-        // Token: _Defined
         public string Defined
         {
             get { return _Defined; }
             set { _Defined = value; }
         }
 
-        // Token: _NameStyle
         public RandomStyle NameStyle
         {
             get { return _NameStyle; }
             set { _NameStyle = value; }
         }
 
-        // Token: _NewNameAndRandom
         public string NewNameAndRandom
         {
             get { return _NewNameAndRandom; }
             set { _NewNameAndRandom = value; }
         }
 
-        // Token: _RandomAndNewName
         public string RandomAndNewName
         {
             get { return _RandomAndNewName; }
             set { _RandomAndNewName = value; }
         }
 
-        // Token: _Pattern
         public string Pattern
         {
             get { return _Pattern; }

@@ -28,28 +28,24 @@ namespace PriroTor.Setting
         }
         #endregion
         #region Property
-        // Token: _Find
         public string Find
         {
             get { return _Find; }
             set { _Find = value; }
         }
 
-        // Token: _Replace
         public string Replace
         {
             get { return _Replace; }
             set { _Replace = value; }
         }
 
-        // Token: _Case
         public bool Case
         {
             get { return _Case; }
             set { _Case = value; }
         }
 
-        // Token: _Regex
         public bool Regex
         {
             get { return _Regex; }

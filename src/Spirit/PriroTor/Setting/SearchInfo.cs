@@ -21,21 +21,18 @@ namespace Spirit.PriroTor.Setting
         #endregion
 
         #region Property
-        // Token: _Folder
         public string Folder
         {
             get { return _Folder; }
             set { _Folder = value; }
         }
 
-        // Token: _Keyword
         public string Keyword
         {
             get { return _Keyword; }
             set { _Keyword = value; }
         }
 
-        // Token: _SubFolders
         public bool SubFolders
         {
             get { return _SubFolders; }
