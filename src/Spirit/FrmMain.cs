@@ -1071,7 +1071,7 @@ namespace Spirit
             {
                 return;
             }
-            List<string> list2 = new List<string>();
+            List<string> targetPaths = new List<string>();
             foreach (DataRow dr in dataTable.Rows)
             {
                 // Old states are cleared first so that marks from an earlier check, or the "成功"
@@ -1080,13 +1080,13 @@ namespace Spirit
                 // The directory comes from the lower-cased key path, so the comparison ignores
                 // case in both the folder and the name.
                 string name = Path.Combine(Path.GetDirectoryName((string)dr["path"]), (string)dr["NewFileName"]).ToLower();
-                list2.Add(name);
+                targetPaths.Add(name);
             }
             foreach (DataRow dr in dataTable.Rows)
             {
                 int count = 0;
                 string name = Path.Combine(Path.GetDirectoryName((string)dr["path"]), (string)dr["NewFileName"]).ToLower();
-                foreach (string s in list2)
+                foreach (string s in targetPaths)
                 {
                     if (s == name)
                     {
@@ -1224,7 +1224,7 @@ namespace Spirit
                     {
                         randomName = RandomFileName.Random(min, max, lower, upper, number, chinese, custom,
                             defined);
-                        newFileName = newFileName = GetNewName(randomInfo, shortFileName, randomName) + extension;
+                        newFileName = GetNewName(randomInfo, shortFileName, randomName) + extension;
                         newPath = Path.Combine(Path.GetDirectoryName(path), newFileName).ToLower();
                         loop++;
                         // After 10000 collisions in a row this file gives up and is marked "随机失败".
