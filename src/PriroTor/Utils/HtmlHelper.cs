@@ -76,10 +76,10 @@ namespace PriroTor.Utils {
 				// Any other part count, or an unparsable version, returns false and leaves the ref
 				// values unchanged.
 				if(results.Length == 3) {
-					double dtVersion = double.Parse( results[0].Trim(), System.Globalization.CultureInfo.InvariantCulture);
+					double latestVersion = double.Parse( results[0].Trim(), System.Globalization.CultureInfo.InvariantCulture);
 					 upgradeUrl= results[1].Trim();
 					 message = results[2].Trim();
-					if(curVersion < dtVersion) {
+					if(curVersion < latestVersion) {
 						return true;
 					}
 					else {
