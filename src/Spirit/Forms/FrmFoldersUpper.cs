@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -44,7 +43,7 @@ namespace Spirit.Forms
 		public FrmFoldersUpper()
 		{
 			this._random = new Random();
-			this._letters = "AaBbCcDdEdFfGgHhIiJjKkLlMmNnOoPpQqRrSsTtUuVvWwXxYyZz".ToArray<char>();
+			this._letters = "AaBbCcDdEdFfGgHhIiJjKkLlMmNnOoPpQqRrSsTtUuVvWwXxYyZz".ToCharArray();
 			this.endlist = new List<string>();
 			this.InitializeComponent();
 		}
